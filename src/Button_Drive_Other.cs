@@ -1,0 +1,59 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace controls
+{
+	///<summary>
+	/// This ImageButton is set up to select a drive from a manufacturer other than Intel.
+	///</summary>
+	public class Button_Drive_Other : Button_Drive
+	{
+		///<summary> Constructor. Should only be called by .NET Framework Designer</summary>
+		public Button_Drive_Other()
+		{
+			InitializeComponent();
+			// Same picture set-up as the Intel button, using the Other resource keys; a missing
+			// key would leave a null background once hovered.
+			selected_drive = false;
+			image_selected_rollover = "Other_active_hover";
+			image_rollover = "Other_normal_hover";
+			image_selected_active = "Other_active_active";
+			image_normal = "Other_normal_normal";
+			// Shows the normal picture straight away, since no mouse event has set one yet.
+			this.BackgroundImage = (Image)this.images.GetObject(image_normal);
+			this.Refresh();
+		}
+
+		private System.ComponentModel.Container components;
+
+		private void InitializeComponent()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Button_Drive_Other));
+			this.SuspendLayout();
+			this.FlatAppearance.BorderSize = 0;
+			this.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+			this.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+			Icon = (System.Drawing.Image)resources.GetObject("$this.Icon");
+			this.ResumeLayout(false);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			try
+			{
+				if (disposing)
+				{
+					if (components != null)
+					{
+						components.Dispose();
+					}
+				}
+			}
+			finally
+			{
+				base.Dispose(disposing);
+			}
+		}
+	}
+}
