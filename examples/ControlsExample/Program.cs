@@ -22,11 +22,6 @@ namespace ControlsExample
     /// and writes each event the controls raise to standard output.</summary>
     static class Program
     {
-        static void Say(string line)
-        {
-            Console.WriteLine(line);
-        }
-
         [STAThread]
         static void Main()
         {
@@ -34,21 +29,21 @@ namespace ControlsExample
 
             var header = new ActivityHeader { Location = new Point(10, 10), HeaderText = "Drive details", DriveName = "Solid state drive 240GB",
                 HomeTooltip = "Home", BackTooltip = "Back" };
-            header.HelpClicked += () => Say("HelpClicked");
-            header.button_home.Clicked += button => Say("Clicked: home");
-            header.button_back.Clicked += button => Say("Clicked: back");
+            header.HelpClicked += () => Console.WriteLine("HelpClicked");
+            header.button_home.Clicked += button => Console.WriteLine("Clicked: home");
+            header.button_back.Clicked += button => Console.WriteLine("Clicked: back");
 
             var prompt = new Prompt { Location = new Point(560, 10), HeaderText = "Erase drive", DriveText = "Drive C:",
                 DriveDescription = "Solid state drive 240GB", WarningText = "All data on the drive will be lost.",
                 InstructionText = "Do you want to continue?" };
-            prompt.Selection += yes => Say("Selection: " + yes);
+            prompt.Selection += yes => Console.WriteLine("Selection: " + yes);
 
             var intel = new Button_Drive_Intel { Location = new Point(10, 470), Size = new Size(180, 50), Marketing = "Solid state drive 240GB", Drive = 0 };
             var other = new Button_Drive_Other { Location = new Point(200, 470), Size = new Size(180, 50), Marketing = "Hard disk 1TB", Drive = 1 };
             foreach (var (drive, rest) in new (Button_Drive, Button_Drive)[] { (intel, other), (other, intel) }) {
                 drive.Text = drive.Marketing;
                 drive.DriveClicked += (sender, new_drive) => {
-                    Say("DriveClicked: " + sender.Marketing + " " + new_drive);
+                    Console.WriteLine("DriveClicked: " + sender.Marketing + " " + new_drive);
                     rest.OtherDriveSelected();
                 };
             }
@@ -59,7 +54,7 @@ namespace ControlsExample
             var optimizer = new Button_Menu_Optimizer { Location = new Point(10, 590), Text = "Optimizer" };
             foreach (var (menu, rest) in new (Button_Menu, Button_Menu)[] { (main, optimizer), (optimizer, main) }) {
                 menu.Clicked += button => {
-                    Say("Clicked: " + button.Text);
+                    Console.WriteLine("Clicked: " + button.Text);
                     rest.OtherButtonSelected();
                 };
             }
@@ -69,7 +64,7 @@ namespace ControlsExample
                 new Button_Details { Location = new Point(305, 540), Text = "Details" },
                 new Button_Generic { Location = new Point(390, 540), Text = "Generic" } };
             foreach (ImageButton button in buttons)
-                button.Clicked += b => Say("Clicked: " + b.Text);
+                button.Clicked += b => Console.WriteLine("Clicked: " + b.Text);
 
             var pie = new PieChart { Location = new Point(560, 370), Size = new Size(100, 100) };
             var progress = new CustomProgressBar { Location = new Point(680, 370), Size = new Size(200, 20) };
