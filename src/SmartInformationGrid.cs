@@ -81,8 +81,12 @@ namespace controls {
         /// <summary>
         /// This runs for every cell. A row is treated as failed unless its "Clean" cell holds
         /// exactly "Pass". A null or empty value, or a different casing, colours the whole row red.
+        /// Header cells, whose row or column index is -1, are left as they are.
         /// </summary>
         protected void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
+            if ((e.RowIndex < 0) || (e.ColumnIndex < 0)) {
+                return;
+            }
             // Cell formatting to color non-passed attribute.
             if (((string)Rows[e.RowIndex].Cells["Clean"].Value) != "Pass") {
                 // Using red color for non-passed attribute.

@@ -136,6 +136,11 @@ namespace controls.Tests
                     Assert.Equal(green.Contains(grid.Columns[column].Name) ? Color.Green : Color.Black, Ink(shown, grid.GetCellDisplayRectangle(column, 0, false)));
                     Assert.Equal(Color.Red, Ink(shown, grid.GetCellDisplayRectangle(column, 1, false)));
                 }
+                // The framework formats header cells too, with -1 as the header's row or column.
+                var format = typeof(DataGridView).GetMethod("OnCellFormatting", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance,
+                    null, new[] { typeof(DataGridViewCellFormattingEventArgs) }, null);
+                foreach (var (column, row) in new[] { (0, -1), (-1, 0) })
+                    format.Invoke(grid, new object[] { new DataGridViewCellFormattingEventArgs(column, row, "A", typeof(string), new DataGridViewCellStyle()) });
             }
         }
 
