@@ -79,7 +79,11 @@ public class Button_Menu:ImageButton{
         if( disposing ){
         if(components != null){
             components.Dispose();
-        }}base.Dispose(disposing);}
+        }
+        // The spinner is disposed here too, as SetRunning(false) or Normalize may have detached it
+        // from the button, and its timer would tick on.
+        this.rotater.Dispose();
+        }base.Dispose(disposing);}
     /// <summary>
     /// Draws the button in its normal state, removing all of its additional graphics.
     /// </summary>

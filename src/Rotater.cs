@@ -47,7 +47,10 @@ public class Rotater:PictureBox{
     protected override void Dispose( bool disposing ){
         if( disposing ){if(components != null){
             components.Dispose();
-        }}base.Dispose(disposing);}
+        }
+        // Disposing the timer stops it, so it no longer ticks or keeps the control alive.
+        timer.Dispose();
+        }base.Dispose(disposing);}
     /// <summary>
     /// When the button gets enabled or disabled, this method is triggered.
     /// </summary>

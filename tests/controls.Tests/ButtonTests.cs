@@ -149,6 +149,21 @@ namespace controls.Tests
         }
 
         [Fact]
+        public void SpinnerStopsTurningWhenItsFormCloses()
+        {
+            var rotater = new Rotater();
+            var menu = new Button_Menu_Main();
+            var detached = (Rotater)menu.Controls["rotater"];
+            using (Look.Show(rotater, menu))
+                menu.Normalize();
+            var angle = typeof(Rotater).GetField("angle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Thread.Sleep(50);
+            var before = new[] { angle.GetValue(rotater), angle.GetValue(detached) };
+            Thread.Sleep(200);
+            Assert.Equal(before, new[] { angle.GetValue(rotater), angle.GetValue(detached) });
+        }
+
+        [Fact]
         public void MenuCallFromWorkerThreadRunsOnTheUiThread()
         {
             var menu = new Button_Menu_Main();
