@@ -97,6 +97,8 @@ public class Rotater:PictureBox{
         // The transform is set on the shared Graphics for this paint only; base.OnPaint is not
         // called, so SizeMode has no effect here.
         g.Transform = m;
+        // The Graphics keeps its own copy of the transform, so the matrix is released at once.
+        m.Dispose();
         g.DrawImage(this.Image, xy.X, xy.Y);
     }
 
