@@ -14,28 +14,22 @@ public class Button_Menu_Main:Button_Menu{
         InitializeComponent();
         // The status icons sit at x 155 on a button at least 181 wide, so a 26 pixel icon ends at
         // its right edge.
-        Point p = new Point(155,6);
-        this.position = p;
+        this.position = new Point(155,6);
         // The icons are placed after the base constructor has created them; placing them earlier
         // would hit null fields.
         this.picture_alert.Location = position;
         this.picture_fail.Location = position;
         this.picture_pass.Location = position;
         this.rotater.Location = position;
-        string normal = "Left_Nav_Normal_BTN";
-        string hover = "Left_Nav_Hover_BTN";
-        string press = "Left_Nav_Pressed_BTN";
-        string disabled = "Left_Nav_Disabled_BTN";
+        this.normal_path = "Left_Nav_Normal_BTN";
+        this.rollover_path = "Left_Nav_Hover_BTN";
+        this.pressed_path = "Left_Nav_Pressed_BTN";
+        this.disabled_path = "Left_Nav_Disabled_BTN";
         // The active key is set only by the menu subclasses; CanActive is true here, so
         // OtherButtonSelected swaps the image for this button.
-        string active = "Left_Nav_Active_BTN";
-        this.normal_path = normal;
-        this.rollover_path = hover;
-        this.pressed_path = press;
-        this.disabled_path = disabled;
-        this.active_path = active;
+        this.active_path = "Left_Nav_Active_BTN";
         // The first image is loaded here from the normal key set above.
-        this.BackgroundImage = (Image)images.GetObject(normal);
+        this.BackgroundImage = (Image)images.GetObject(this.normal_path);
     }
 	/// <summary>
     /// Clean up any resources being used.

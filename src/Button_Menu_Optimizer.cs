@@ -14,25 +14,19 @@ public class Button_Menu_Optimizer:Button_Menu{
         InitializeComponent();
         // The icons sit lower than on the main button because this button is at least 56 high
         // instead of 37.
-        Point p = new Point(155,16);
-        this.position = p;
+        this.position = new Point(155,16);
         this.picture_alert.Location = position;
         this.picture_fail.Location = position;
         this.picture_pass.Location = position;
         this.rotater.Location = position;
-        string normal = "SSD_optimizer_BTN_normal";
-        string hover = "SSD_optimizer_BTN_hover";
-        string press = "SSD_optimizer_BTN_pressed";
-        string disabled = "SSD_optimizer_BTN_disabled";
-        string active = "SSD_optimizer_BTN_active";
-        this.normal_path = normal;
-        this.rollover_path = hover;
-        this.pressed_path = press;
-        this.disabled_path = disabled;
-        this.active_path = active;
+        this.normal_path = "SSD_optimizer_BTN_normal";
+        this.rollover_path = "SSD_optimizer_BTN_hover";
+        this.pressed_path = "SSD_optimizer_BTN_pressed";
+        this.disabled_path = "SSD_optimizer_BTN_disabled";
+        this.active_path = "SSD_optimizer_BTN_active";
         // The optimizer uses its own image set; its keys are kept in the base fields so the base
         // state changes swap these images.
-        this.BackgroundImage = (Image)images.GetObject(normal);
+        this.BackgroundImage = (Image)images.GetObject(this.normal_path);
     }
 	/// <summary>
     /// Clean up any resources being used.
