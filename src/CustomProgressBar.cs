@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Drawing;
@@ -37,11 +36,6 @@ namespace controls
           // The bar image is loaded once and kept in green_image, which Dispose frees.
           System.Resources.ResourceManager images = new System.Resources.ResourceManager("controls.Images", typeof(CustomProgressBar).Assembly);
           green_image = (Image)images.GetObject("SSD_progress_bar_green");
-          IDisposable dispose = images as IDisposable;
-          if(dispose != null){
-            dispose.Dispose();
-            dispose = null;
-          }
           progress = 0;
           max_progress = 100;
       }
@@ -79,7 +73,7 @@ namespace controls
             green.ScaleTransform((float)this.Size.Width/green_image.Size.Width,(float)this.Size.Height/green_image.Size.Height);
          // The fill width is Width times progress over max_progress; at 45 percent a 200 wide bar
          // fills 90 pixels.
-         graphics.FillRectangle(green, 0, 0, (float)(this.Width*((double)progress/(double)this.max_progress)), this.Size.Height);
+         graphics.FillRectangle(green, 0, 0, (float)(this.Width*((double)progress/this.max_progress)), this.Size.Height);
 
          StringFormat stringFormat = new StringFormat();
          stringFormat.Alignment = StringAlignment.Center;
@@ -88,9 +82,9 @@ namespace controls
          RectangleF rectF = this.ClientRectangle;
          // The percentage text is centred over the whole control, not over the filled part.
          graphics.DrawString(progress.ToString()+"%",this.Font, brush, rectF, stringFormat);
-         if(stringFormat != null){stringFormat.Dispose();stringFormat = null;}
-         if(brush != null){brush.Dispose();brush = null;}
-         if(green != null){green.Dispose();green = null;}
+         stringFormat.Dispose();
+         brush.Dispose();
+         green.Dispose();
       }//end override painting
       #endregion ovrd
 
