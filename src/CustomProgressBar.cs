@@ -50,7 +50,7 @@ namespace controls
          }
          set{
             // Values outside 0 to 100 are silently ignored and the bar keeps its last value.
-            if(0 <= value && value <= 100){
+            if(0 <= value && value <= max_progress){
                progress = value;
                // Refresh paints at once; setting Percent from a worker thread has no Invoke guard
                // here.

@@ -75,7 +75,7 @@ namespace controls {
             set {
                 // A value outside 0..100 is ignored and keeps the last percent and image, but the
                 // bar still repaints.
-                if ((value >= 0) && (value <= 100)) {
+                if ((value >= 0) && (value <= max_percent)) {
                     percent = value;
 
                     // Each assignment disposes the current image and fetches a fresh one from the
