@@ -87,7 +87,7 @@ public class Rotater:PictureBox{
         float diameter = Math.Min(this.Width, this.Height);
         // The image is drawn at the top left of the centred square of side min(Width, Height); a
         // 26 by 26 control gives an offset of 0,0.
-        PointF xy = new PointF(((float)Width-diameter) * 0.5F, ((float)Height-diameter) * 0.5F);
+        PointF xy = new PointF((Width-diameter) * 0.5F, (Height-diameter) * 0.5F);
         Matrix m = new Matrix();
         PointF center = new PointF(this.Width * 0.5F, this.Height * 0.5F);
         // Rotating about the control centre keeps the image spinning in place; rotating about the
