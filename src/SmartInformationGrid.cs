@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Resources;
 using System.ComponentModel;
@@ -9,8 +8,6 @@ namespace controls {
     /// <summary>
     /// Summary description for SmartInformationGrid.
     /// </summary>
-    ///
-    [DefaultMemberAttribute("Item")]
     public class SmartInformationGrid : Grid {
         /// <summary>
         /// Each column's DataPropertyName matches its field name, and Grid_CellFormatting looks
