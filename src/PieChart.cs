@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace controls
 {
 	/// <summary>
-	/// Summary description for Pie_Chart.
+	/// Summary description for PieChart.
 	/// </summary>
 	public class PieChart : System.Windows.Forms.UserControl
 	{
@@ -96,7 +96,7 @@ namespace controls
         	System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PieChart));
 			this.SuspendLayout();
 			// 
-			// Pie_Chart
+			// PieChart
 			// 
 			this.BackColor = System.Drawing.Color.Transparent;
 			resources.ApplyResources(this, "$this");

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace controls
 {
 	/// <summary>
-	/// Summary description for SMART_Health_Table.
+	/// Summary description for SmartHealthTable.
 	/// </summary>
 	public class SmartHealthTable : System.Windows.Forms.UserControl
 	{
