@@ -191,10 +191,7 @@ public class Button_Menu:ImageButton{
             if(is_alerting == true){
                 // Each call loads a new image from the resources, so a repeated SetAlerting(true)
                 // disposes the old image first.
-                IDisposable old = this.picture_alert.BackgroundImage;
-                if(old != null){
-                    old.Dispose();
-                }
+                this.picture_alert.BackgroundImage?.Dispose();
                 this.picture_alert.BackgroundImage = (Image)this.images.GetObject(this.image_alert);
                 this.picture_alert.Visible = is_alerting;
                 if(this.Controls.Contains(this.picture_alert) == false){
@@ -233,10 +230,7 @@ public class Button_Menu:ImageButton{
             if(is_passing == true){
                 // Pass follows the same rules as alert: load a new image, show it, and add it to
                 // the button only if it is not already there.
-                IDisposable old = this.picture_pass.BackgroundImage;
-                if(old != null){
-                    old.Dispose();
-                }
+                this.picture_pass.BackgroundImage?.Dispose();
                 this.picture_pass.BackgroundImage = (Image)this.images.GetObject(this.image_pass);
                 this.picture_pass.Visible = is_passing;
                 if(this.Controls.Contains(this.picture_pass) == false){
@@ -273,10 +267,7 @@ public class Button_Menu:ImageButton{
             if(is_failing == true){
                 // Fail uses the same add and remove steps as alert and pass; all three share one
                 // position, so the last one brought to front is on top.
-                IDisposable old = this.picture_fail.BackgroundImage;
-                if(old != null){
-                    old.Dispose();
-                }
+                this.picture_fail.BackgroundImage?.Dispose();
                 this.picture_fail.BackgroundImage = (Image)this.images.GetObject(this.image_fail);
                 this.picture_fail.Visible = is_failing;
                 if(this.Controls.Contains(this.picture_fail) == false){
